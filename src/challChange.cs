@@ -104,6 +104,7 @@ public class challChange : MonoBehaviour
     {
 
         segundos += 2;
+        timee = false;
         PlayerPrefs.SetInt("timeplus", 0);
         Animation anim = a.GetComponent<Animation>();
         anim.Play();
