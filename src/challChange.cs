@@ -8,7 +8,7 @@ public class challChange : MonoBehaviour
     private int time;
    
     public Text timer;
-    private bool timee = false;
+    private bool timeUp = false;
     private float minutes;
     private float segundos=30;
     private float milisec;
@@ -43,7 +43,7 @@ public class challChange : MonoBehaviour
            {
                 segundos = 0;
                 minutes = 0;
-                timee = true;
+                timeUp = true;
             
             }
         }
@@ -52,14 +52,14 @@ public class challChange : MonoBehaviour
         // each frame takes about 1.67, so one second is about 60 frames.
         milisec -= Time.deltaTime*100;
         timer.text = string.Format("{0}:{1}:{2}", (int)minutes, (int)segundos, (int)milisec);
-            // Ends the round once, near the end of the last hundredths run. Clearing timee stops
+            // Ends the round once, near the end of the last hundredths run. Clearing timeUp stops
             // it repeating.
-            if (timee == true && milisec <= 3)
+            if (timeUp == true && milisec <= 3)
             {
                 milisec =0;
                 stopGame();
                 PlayerPrefs.SetInt("flag1", 1);
-                timee = false;
+                timeUp = false;
                 print("stop");
             }
             // These PlayerPrefs flags are requests from elsewhere in the game. Each handler clears
@@ -104,7 +104,7 @@ public class challChange : MonoBehaviour
     {
 
         segundos += 2;
-        timee = false;
+        timeUp = false;
         PlayerPrefs.SetInt("timeplus", 0);
         Animation anim = a.GetComponent<Animation>();
         anim.Play();
